@@ -159,8 +159,8 @@ namespace MapClassify
                         this.classList.RemoveAt(indexColl[indexColl.Count - i - 1]);
                         this.m_num--;
                     }
-                    //类别数目小于期望值
-                    if (this.m_num < this.classNum)
+                    //类别数目小于期望值，或有类被分裂（新类中还没有样本）
+                    if (this.m_num < this.classNum || indexColl.Count > 0)
                     {
                         for (int i = 0; i < this.m_num; i++)
                         {

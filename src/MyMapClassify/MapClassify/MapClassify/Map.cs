@@ -178,9 +178,9 @@ namespace MapClassify
 
             for (int counter = 0; counter < bytes; counter += 4)
             {
-                rgbValues[counter] = RBand.Data[counter / 4];
+                rgbValues[counter] = BBand.Data[counter / 4];
                 rgbValues[counter + 1] = GBand.Data[counter / 4];
-                rgbValues[counter + 2] = BBand.Data[counter / 4];
+                rgbValues[counter + 2] = RBand.Data[counter / 4];
                
             }
 
