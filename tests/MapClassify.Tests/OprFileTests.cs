@@ -22,6 +22,16 @@ namespace MapClassify.Tests
         }
 
         [Fact]
+        public void OpenReadsAnImageThatIsOpenElsewhereForReading()
+        {
+            Map map = new Map();
+            map.MapName = EnviImage.Write(4, 3, new byte[36]);
+
+            using (new FileStream(map.MapName, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.True(OprFile.Open(map));
+        }
+
+        [Fact]
         public void OpenWithoutHeaderFails()
         {
             Map map = new Map();

@@ -390,6 +390,16 @@ namespace MapClassify
             {
                 this.classList.RemoveAt(indexColl[indexColl.Count - i - 1]);
             }
+            //被去除的类中的样本重新归入最近的类
+            if (indexColl.Count > 0)
+            {
+                for (int i = 0; i < this.m_num; i++)
+                {
+                    this.classList[i].SampleList.Clear();
+                    this.classList[i].SampleNum = 0;
+                }
+                this.InitClassify();
+            }
         }
 
         /// <summary>
@@ -451,7 +461,7 @@ namespace MapClassify
         /// </summary>
         private void SortDistColl()
         {
-            double minDist = 255;
+            double minDist = double.MaxValue;
             int minIndex = 0;
             int count = distColl.Count;
             for (int j = 0; j < count; j++)
@@ -474,7 +484,7 @@ namespace MapClassify
                 distColl.Add(distInfoTemp);
                 distColl[minIndex].IsAdded = true;
                 minIndex = 0;
-                minDist = 255;
+                minDist = double.MaxValue;
             }
             for (int j = 0; j < count; j++)
             {
@@ -563,6 +573,7 @@ namespace MapClassify
             bitmap.UnlockBits(bmpdata);
             System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
             bitmap.Save(memoryStream, System.Drawing.Imaging.ImageFormat.Bmp);
+            memoryStream.Position = 0;
             return System.Drawing.Image.FromStream(memoryStream);
         }
     }

@@ -290,7 +290,7 @@ namespace MapClassify
             System.Runtime.InteropServices.Marshal.Copy(rgbValues, 0, iPtr, bytes);         //转换成功  
             image.UnlockBits(bmpData);    //解锁内存区域  
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
-            image.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp); return Image.FromStream(ms);
+            image.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp); ms.Position = 0; return Image.FromStream(ms);
         }
     }
 

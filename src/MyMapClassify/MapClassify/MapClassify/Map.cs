@@ -194,6 +194,7 @@ namespace MapClassify
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
 
             btm.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp); 
+            ms.Position = 0;
 
             bmpMap = Image.FromStream(ms);
         }

@@ -86,7 +86,7 @@ namespace MapClassify
         /// <param name="map"></param>
         public static void ReadData(Map map)
         {
-            BinaryReader br = new BinaryReader(new FileStream(map.MapName, FileMode.Open));
+            BinaryReader br = new BinaryReader(new FileStream(map.MapName, FileMode.Open, FileAccess.Read));
 
             //创建字段数组
             map.Bands = new Band[map.BandNumber];
