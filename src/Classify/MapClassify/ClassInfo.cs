@@ -111,13 +111,13 @@ namespace MapClassify
 
         public void CalAverageDistance()
         {
-            double averageDistence = 0;
+            double averageDistance = 0;
             for (int band = 0; band < this.m_bandNumber; band++)
             {
                 for (int number = 0; number < this.sampleNum; number++)
-                    averageDistence += Math.Abs(this.sampleList[number].Values[band] - this.classCenter[band]);
+                    averageDistance += Math.Abs(this.sampleList[number].Values[band] - this.classCenter[band]);
             }
-            this.averageDist = averageDistence / (this.m_bandNumber * this.sampleNum);
+            this.averageDist = averageDistance / (this.m_bandNumber * this.sampleNum);
         }
 
         public void CalMaxStandDev()

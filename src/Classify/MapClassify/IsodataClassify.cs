@@ -15,7 +15,7 @@ namespace MapClassify
         }
         private int minSample;
 
-        public int MinSmaple
+        public int MinSample
         {
             get { return minSample; }
             set { minSample = value; }
@@ -41,12 +41,12 @@ namespace MapClassify
             get { return combinePair; }
             set { combinePair = value; }
         }
-        private int interativeNum;
+        private int iterativeNum;
 
-        public int InterativeNum
+        public int IterativeNum
         {
-            get { return interativeNum; }
-            set { interativeNum = value; }
+            get { return iterativeNum; }
+            set { iterativeNum = value; }
         }
         /// <summary>
         /// 总体平均距离
@@ -72,11 +72,11 @@ namespace MapClassify
         {
             this.m_map = pMap;
             this.ClassNum = num;
-            this.MinSmaple = min;
+            this.MinSample = min;
             this.StandardDevi = dev;
             this.ClassDistance = dist;
             this.CombinePair = pair;
-            this.InterativeNum = inter;
+            this.IterativeNum = inter;
             this.m_num = num;
         }
 
@@ -111,10 +111,10 @@ namespace MapClassify
             }
             CalAllAverDist();
             //迭代次数
-            for (int interative = 1; interative <= this.interativeNum; interative++)
+            for (int iterative = 1; iterative <= this.iterativeNum; iterative++)
             {
                 bool flag;
-                if (interative == this.interativeNum)
+                if (iterative == this.iterativeNum)
                 {
                     //最后一次迭代不合并
                     this.classDistance = 0;
@@ -125,7 +125,7 @@ namespace MapClassify
                     //类别数不超过期望值的一半时进行分裂
                     flag = true;
                 }
-                else if (interative % 2 == 0 || this.m_num >= 2 * this.classNum)
+                else if (iterative % 2 == 0 || this.m_num >= 2 * this.classNum)
                 {
                     //奇数次迭代分裂，偶数次迭代合并
                     flag = false;

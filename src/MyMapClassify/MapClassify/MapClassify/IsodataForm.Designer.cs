@@ -38,8 +38,8 @@ namespace MapClassify
             this.classDistanceUpDown = new System.Windows.Forms.NumericUpDown();
             this.combinePairLabel = new System.Windows.Forms.Label();
             this.combinePairUpDown = new System.Windows.Forms.NumericUpDown();
-            this.interativeNumLabel = new System.Windows.Forms.Label();
-            this.interativeNumUpDown = new System.Windows.Forms.NumericUpDown();
+            this.iterativeNumLabel = new System.Windows.Forms.Label();
+            this.iterativeNumUpDown = new System.Windows.Forms.NumericUpDown();
             this.okButton = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.classNumUpDown)).BeginInit();
@@ -47,7 +47,7 @@ namespace MapClassify
             ((System.ComponentModel.ISupportInitialize)(this.standardDeviUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.classDistanceUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.combinePairUpDown)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.interativeNumUpDown)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.iterativeNumUpDown)).BeginInit();
             this.SuspendLayout();
             // 
             // classNumLabel
@@ -131,22 +131,22 @@ namespace MapClassify
             this.combinePairUpDown.TabIndex = 4;
             this.combinePairUpDown.Value = new decimal(new int[] { 2, 0, 0, 0 });
             // 
-            // interativeNumLabel
+            // iterativeNumLabel
             // 
-            this.interativeNumLabel.AutoSize = true;
-            this.interativeNumLabel.Location = new System.Drawing.Point(12, 165);
-            this.interativeNumLabel.Name = "interativeNumLabel";
-            this.interativeNumLabel.Text = "迭代次数";
+            this.iterativeNumLabel.AutoSize = true;
+            this.iterativeNumLabel.Location = new System.Drawing.Point(12, 165);
+            this.iterativeNumLabel.Name = "iterativeNumLabel";
+            this.iterativeNumLabel.Text = "迭代次数";
             // 
-            // interativeNumUpDown
+            // iterativeNumUpDown
             // 
-            this.interativeNumUpDown.Location = new System.Drawing.Point(120, 162);
-            this.interativeNumUpDown.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
-            this.interativeNumUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-            this.interativeNumUpDown.Name = "interativeNumUpDown";
-            this.interativeNumUpDown.Size = new System.Drawing.Size(100, 21);
-            this.interativeNumUpDown.TabIndex = 5;
-            this.interativeNumUpDown.Value = new decimal(new int[] { 10, 0, 0, 0 });
+            this.iterativeNumUpDown.Location = new System.Drawing.Point(120, 162);
+            this.iterativeNumUpDown.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
+            this.iterativeNumUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.iterativeNumUpDown.Name = "iterativeNumUpDown";
+            this.iterativeNumUpDown.Size = new System.Drawing.Size(100, 21);
+            this.iterativeNumUpDown.TabIndex = 5;
+            this.iterativeNumUpDown.Value = new decimal(new int[] { 10, 0, 0, 0 });
             // 
             // okButton
             // 
@@ -183,8 +183,8 @@ namespace MapClassify
             this.Controls.Add(this.classDistanceUpDown);
             this.Controls.Add(this.combinePairLabel);
             this.Controls.Add(this.combinePairUpDown);
-            this.Controls.Add(this.interativeNumLabel);
-            this.Controls.Add(this.interativeNumUpDown);
+            this.Controls.Add(this.iterativeNumLabel);
+            this.Controls.Add(this.iterativeNumUpDown);
             this.Controls.Add(this.okButton);
             this.Controls.Add(this.cancelButton);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -198,7 +198,7 @@ namespace MapClassify
             ((System.ComponentModel.ISupportInitialize)(this.standardDeviUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.classDistanceUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.combinePairUpDown)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.interativeNumUpDown)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.iterativeNumUpDown)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -216,8 +216,8 @@ namespace MapClassify
         private System.Windows.Forms.NumericUpDown classDistanceUpDown;
         private System.Windows.Forms.Label combinePairLabel;
         private System.Windows.Forms.NumericUpDown combinePairUpDown;
-        private System.Windows.Forms.Label interativeNumLabel;
-        private System.Windows.Forms.NumericUpDown interativeNumUpDown;
+        private System.Windows.Forms.Label iterativeNumLabel;
+        private System.Windows.Forms.NumericUpDown iterativeNumUpDown;
         private System.Windows.Forms.Button okButton;
         private System.Windows.Forms.Button cancelButton;
     }

@@ -47,9 +47,9 @@ namespace MapClassify
         /// <summary>
         /// 获取迭代次数
         /// </summary>
-        public int InterativeNum
+        public int IterativeNum
         {
-            get { return (int)interativeNumUpDown.Value; }
+            get { return (int)iterativeNumUpDown.Value; }
         }
 
         public IsodataForm()

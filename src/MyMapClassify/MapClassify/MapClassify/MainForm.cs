@@ -75,7 +75,7 @@ namespace MapClassify
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
                     pictureBox.Image = new IsodataClassify(map, form.ClassNum, form.MinSample, form.StandardDevi,
-                        form.ClassDistance, form.CombinePair, form.InterativeNum).Execute();
+                        form.ClassDistance, form.CombinePair, form.IterativeNum).Execute();
                 }
             }
         }
