@@ -234,9 +234,9 @@ namespace MapClassify
                 for (int j = 0; j < classList[i].SampleNum; j++)
                 {
                     classList[i].SampleList[j].ClassID = i;
-                    int m = classList[i].SampleList[j].RowID;
-                    int n = classList[i].SampleList[j].ColID;
-                    sampleCollection[m * this.m_map.Samples + n].ClassID = i;
+                    int row = classList[i].SampleList[j].RowID;
+                    int col = classList[i].SampleList[j].ColID;
+                    sampleCollection[row * this.m_map.Samples + col].ClassID = i;
                 }
             }
 
@@ -248,7 +248,7 @@ namespace MapClassify
                 dataG = new byte[this.m_map.Samples * this.m_map.Lines];
                 dataB = new byte[this.m_map.Samples * this.m_map.Lines];
             }
-            Random randing = new Random();
+            Random rand = new Random();
             List<int> colorR = new List<int>();
             List<int> colorG = new List<int>();
             List<int> colorB = new List<int>();
@@ -257,16 +257,16 @@ namespace MapClassify
                 //随机生成类别颜色
                 int r, g, b;
                 r = 0; g = 0; b = 0;
-                bool resat = true;
-                while (resat)
+                bool isFound = true;
+                while (isFound)
                 {
-                    r = randing.Next(0, 255);
-                    g = randing.Next(0, 255);
-                    b = randing.Next(0, 255);
+                    r = rand.Next(0, 255);
+                    g = rand.Next(0, 255);
+                    b = rand.Next(0, 255);
                     if ((r - g) * (r - b) * (g - b) == 0)
-                        resat = true;
+                        isFound = true;
                     else
-                        resat = false;
+                        isFound = false;
                 }
                 colorR.Add(r);
                 colorG.Add(g);
@@ -293,12 +293,12 @@ namespace MapClassify
         /// </summary>
         private void SelInitCenter()
         {
-            Random ram = new Random();
+            Random rand = new Random();
             for (int i = 0; i < classNum; i++)
             {
                 ClassInfo classInfo = new ClassInfo(this.m_map.BandNumber);
                 for (int j = 0; j < m_map.BandNumber; j++)
-                    classInfo.ClassCenter[j] = ram.Next(0, 256);
+                    classInfo.ClassCenter[j] = rand.Next(0, 256);
                 classList.Add(classInfo);
             }
         }
@@ -359,12 +359,12 @@ namespace MapClassify
                 }
             }
             int result = 0;
-            double distI = distance[0];
+            double minDist = distance[0];
             for (int i = 0; i < this.m_num; i++)
             {
-                if (distI > distance[i])
+                if (minDist > distance[i])
                 {
-                    distI = distance[i];
+                    minDist = distance[i];
                     result = i;
                 }
             }
@@ -444,13 +444,13 @@ namespace MapClassify
             {
                 for (int j = i + 1; j < m_num; j++)
                 {
-                    double valueSqr = 0;
+                    double distValue = 0;
                     for (int k = 0; k < this.m_map.BandNumber; k++)
-                        valueSqr = valueSqr + Math.Abs(this.classList[i].ClassCenter[k] - this.classList[j].ClassCenter[k]);
+                        distValue = distValue + Math.Abs(this.classList[i].ClassCenter[k] - this.classList[j].ClassCenter[k]);
                     Dist dist = new Dist();
                     dist.ClassI = i;
                     dist.ClassJ = j;
-                    dist.DistValue = valueSqr;
+                    dist.DistValue = distValue;
                     this.distColl.Add(dist);
                 }
             }
@@ -517,23 +517,23 @@ namespace MapClassify
             while (!(i == distColl.Count || numCombined == combinePair))
             {
                 int classI = distColl[i].ClassI;
-                int classII = distColl[i].ClassJ;
-                if (this.classList[classI].IsCombined == false && this.classList[classII].IsCombined == false)
+                int classJ = distColl[i].ClassJ;
+                if (this.classList[classI].IsCombined == false && this.classList[classJ].IsCombined == false)
                 {
                     ClassInfo classInfo = new ClassInfo(this.m_map.BandNumber);
                     //计算合并后的类的中心
                     for (int j = 0; j < this.m_map.BandNumber; j++)
-                        classInfo.ClassCenter[j] = (classList[classI].SampleNum * classList[classI].ClassCenter[j] + classList[classII].SampleNum * classList[classII].ClassCenter[j]) / (classList[classI].SampleNum + classList[classII].SampleNum);
+                        classInfo.ClassCenter[j] = (classList[classI].SampleNum * classList[classI].ClassCenter[j] + classList[classJ].SampleNum * classList[classJ].ClassCenter[j]) / (classList[classI].SampleNum + classList[classJ].SampleNum);
                     for (int j = 0; j < classList[classI].SampleNum; j++)
                         classInfo.SampleList.Add(classList[classI].SampleList[j]);
-                    for (int j = 0; j < classList[classII].SampleNum; j++)
-                        classInfo.SampleList.Add(classList[classII].SampleList[j]);
-                    classInfo.SampleNum = this.classList[classI].SampleNum + this.classList[classII].SampleNum;
+                    for (int j = 0; j < classList[classJ].SampleNum; j++)
+                        classInfo.SampleList.Add(classList[classJ].SampleList[j]);
+                    classInfo.SampleNum = this.classList[classI].SampleNum + this.classList[classJ].SampleNum;
                     //将合并后的类加入列表中
                     classList.Add(classInfo);
                     //置被合并的类已被合并
                     classList[classI].IsCombined = true;
-                    classList[classII].IsCombined = true;
+                    classList[classJ].IsCombined = true;
                     this.m_num++;
                     numCombined++;
                 }

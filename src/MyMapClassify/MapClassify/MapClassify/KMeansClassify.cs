@@ -44,7 +44,7 @@ namespace MapClassify
             InitClassCenter();
             
 
-            bool isEquel = true;
+            bool isChanged = true;
             do
             {
                 for (int i = 0; i < classNum; i++)
@@ -79,27 +79,27 @@ namespace MapClassify
                 {
                     if (classList[i].IsCenterChanged())
                     {
-                        isEquel = true;
+                        isChanged = true;
                         break;
                     }
                     else
                     {
-                        isEquel = false;
+                        isChanged = false;
                     }
                 }
                 
 
-            } while (isEquel);
+            } while (isChanged);
 
             for (int i = 0; i < classList.Count; i++)
             {
                 for (int j = 0; j < classList[i].SampleNum; j++)
                 {
                     classList[i].SampleList[j].ClassID = i;
-                    int x = classList[i].SampleList[j].RowID;
-                    int y = classList[i].SampleList[j].ColID;
+                    int row = classList[i].SampleList[j].RowID;
+                    int col = classList[i].SampleList[j].ColID;
 
-                    sampleCollection[x * m_map.Samples + y].ClassID = i;
+                    sampleCollection[row * m_map.Samples + col].ClassID = i;
                 }
             }
 
@@ -205,9 +205,9 @@ namespace MapClassify
 
                 for (int i = 0; i < classNum; i++)
                 {
-                    long iD = rand.Next(0, m_map.Samples * m_map.Lines);
+                    long id = rand.Next(0, m_map.Samples * m_map.Lines);
 
-                    sampleId.Add(iD);
+                    sampleId.Add(id);
                 }
 
                 for (int i = 0; i < sampleId.Count; i++)
