@@ -240,14 +240,9 @@ namespace MapClassify
                 }
             }
 
-            byte[] dataR;
-            byte[] dataG;
-            byte[] dataB;
-            {
-                dataR = new byte[this.m_map.Samples * this.m_map.Lines];
-                dataG = new byte[this.m_map.Samples * this.m_map.Lines];
-                dataB = new byte[this.m_map.Samples * this.m_map.Lines];
-            }
+            byte[] dataR = new byte[this.m_map.Samples * this.m_map.Lines];
+            byte[] dataG = new byte[this.m_map.Samples * this.m_map.Lines];
+            byte[] dataB = new byte[this.m_map.Samples * this.m_map.Lines];
             Random rand = new Random();
             List<int> colorR = new List<int>();
             List<int> colorG = new List<int>();
@@ -255,8 +250,7 @@ namespace MapClassify
             for (int i = 0; i < m_num; i++)
             {
                 //随机生成类别颜色
-                int r, g, b;
-                r = 0; g = 0; b = 0;
+                int r = 0, g = 0, b = 0;
                 bool isFound = true;
                 while (isFound)
                 {
@@ -284,8 +278,7 @@ namespace MapClassify
                     index = index + 1;
                 }
             }
-            System.Drawing.Image result = To32Bitmap(dataR, dataG, dataB, this.m_map.Samples, this.m_map.Lines);
-            return result;
+            return To32Bitmap(dataR, dataG, dataB, this.m_map.Samples, this.m_map.Lines);
         }
 
         /// <summary>
@@ -423,12 +416,9 @@ namespace MapClassify
             ClassInfo classInfo2 = new ClassInfo(this.m_map.BandNumber);
             for (int j = 0; j < this.m_map.BandNumber; j++)
             {
-                double valueI, valueII;
                 double k = 0.5;
-                valueI = pClassInfo.ClassCenter[j] + k * pClassInfo.MaxStandDev;
-                valueII = pClassInfo.ClassCenter[j] - k * pClassInfo.MaxStandDev;
-                classInfo1.ClassCenter[j] = valueI;
-                classInfo2.ClassCenter[j] = valueII;
+                classInfo1.ClassCenter[j] = pClassInfo.ClassCenter[j] + k * pClassInfo.MaxStandDev;
+                classInfo2.ClassCenter[j] = pClassInfo.ClassCenter[j] - k * pClassInfo.MaxStandDev;
             }
             this.classList.Add(classInfo1);
             this.classList.Add(classInfo2);
@@ -556,7 +546,6 @@ namespace MapClassify
         public System.Drawing.Image To32Bitmap(byte[] bytesR, byte[] bytesG, byte[] bytesB, int width, int height)
         {
             System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(width, height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-            System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height);
             System.Drawing.Imaging.BitmapData bmpdata = bitmap.LockBits(new System.Drawing.Rectangle(0, 0, width, height), System.Drawing.Imaging.ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             IntPtr iptr = bmpdata.Scan0;
             int len = bitmap.Width * bitmap.Height * 4;

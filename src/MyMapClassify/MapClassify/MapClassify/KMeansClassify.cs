@@ -20,8 +20,7 @@ namespace MapClassify
         private Map m_map;
 
 
-        private System.Collections.Generic.List<ClassInfo> classList
-            = new List<ClassInfo>();
+        private List<ClassInfo> classList = new List<ClassInfo>();
 
 
         private Sample[] sampleCollection;
@@ -155,8 +154,7 @@ namespace MapClassify
             }
 
 
-             Image img = To32Bitmap(bytesR, bytesG, bytesB, m_map.Samples, m_map.Lines);
-             return img;
+            return To32Bitmap(bytesR, bytesG, bytesB, m_map.Samples, m_map.Lines);
 
         }
 
@@ -276,7 +274,6 @@ namespace MapClassify
         public Image To32Bitmap(byte[] bytesR, byte[] bytesG, byte[] bytesB, int width, int height)
         {
             Bitmap image = new Bitmap(width, height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-            System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0, 0, image.Width, image.Height);
             System.Drawing.Imaging.BitmapData bmpData = image.LockBits(new System.Drawing.Rectangle(0, 0, width, height), System.Drawing.Imaging.ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             IntPtr iPtr = bmpData.Scan0;
             int bytes = image.Width * image.Height * 4;
@@ -290,7 +287,9 @@ namespace MapClassify
             System.Runtime.InteropServices.Marshal.Copy(rgbValues, 0, iPtr, bytes);         //转换成功  
             image.UnlockBits(bmpData);    //解锁内存区域  
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
-            image.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp); ms.Position = 0; return Image.FromStream(ms);
+            image.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+            ms.Position = 0;
+            return Image.FromStream(ms);
         }
     }
 

@@ -36,7 +36,7 @@ namespace MapClassify
             {
                  sr = new StreamReader(map.MapName + ".hdr");
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return false;
             }
